@@ -351,8 +351,8 @@ public class gui_script : MonoBehaviour {
 	
 	private void healthbar()
 	{
-		// Eleven textures in steps of 10 from 120; for example, HEALTH 95 draws h03. Only zero or
-		// below sets kill, which leads to the Crashed dialog.
+		// Eleven textures in steps of 10 from 120, h11 down to 1; for example, HEALTH 95 draws h03.
+		// Only zero or below sets kill, which leads to the Crashed dialog.
 		if(HEALTH > 110)
 	GUI.DrawTexture(new Rect(GetWidth(10),GetHeight(5),GetWidth(180),GetHeight(40)),h01);
 		else if(HEALTH > 100)
@@ -373,7 +373,7 @@ public class gui_script : MonoBehaviour {
 		GUI.DrawTexture(new Rect(GetWidth(10),GetHeight(5),GetWidth(180),GetHeight(40)),h09);
 			else if(HEALTH > 20)
 		GUI.DrawTexture(new Rect(GetWidth(10),GetHeight(5),GetWidth(180),GetHeight(40)),h10);
-			else if(HEALTH > 10)
+			else if(HEALTH > 0)
 		GUI.DrawTexture(new Rect(GetWidth(10),GetHeight(5),GetWidth(180),GetHeight(40)),h11);
 			else if(HEALTH <= 0)
 			{

@@ -85,6 +85,7 @@ public class LevelTests {
 	[InlineData(111, "h01")]
 	[InlineData(95, "h03")]
 	[InlineData(11, "h11")]
+	[InlineData(1, "h11")]
 	[InlineData(0, "h12")]
 	public void HealthBarDrawsTheTextureOfTheHealthAndOnlyZeroKills (int health, string texture) {
 		Assert.Contains("DrawTexture (10, 4) 180x39 " + texture, Play("health " + health));
