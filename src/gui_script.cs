@@ -11,7 +11,7 @@ public class gui_script : MonoBehaviour {
 	public GUIStyle labels;
 
     double startTime;
-    int Etimer;
+    int timeLeft;
     double timer;
     
     int w;
@@ -175,8 +175,8 @@ public class gui_script : MonoBehaviour {
 	  	// event.
 	  	showgui();
 		// Counts down because startTime tracks level time. For example, 9 s in with a duration of
-		// 160 gives startTime 10 and Etimer 150. The value freezes once startTime stops advancing.
-		Etimer= (int)( timeDuration- startTime);
+		// 160 gives startTime 10 and timeLeft 150. The value freezes once startTime stops advancing.
+		timeLeft= (int)( timeDuration- startTime);
 		if(show)
 		showhud();
 	
@@ -211,7 +211,7 @@ public class gui_script : MonoBehaviour {
         // next GUI event.
         if(startTime <timeDuration)
         {	labels.fontSize=TimerFormat.getFontSize(22);
-			GUI.Box(new Rect(0.74f*w,0.04f*h, 200,40),"Time : "+TimerFormat.FormatTime(Etimer),labels);
+			GUI.Box(new Rect(0.74f*w,0.04f*h, 200,40),"Time : "+TimerFormat.FormatTime(timeLeft),labels);
 		}
 		else
 			{
