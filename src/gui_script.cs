@@ -41,9 +41,9 @@ public class gui_script : MonoBehaviour {
 	public static int HEALTH = 120;
 	
 	
-	Texture2D levelfailedtxture;
+	Texture2D LevelFailedTexture;
 	Texture shade;
-	Texture2D TitleTexture;
+	Texture2D LevelCompleteTexture;
 	Texture2D LevelPausedTexture;
 
 	
@@ -126,8 +126,8 @@ public class gui_script : MonoBehaviour {
 		// Height uses GetWidth as well, so the pause button stays square.
 		pauseRect=new Rect(GetWidth(735), GetHeight(10),GetWidth(60),GetWidth(60));
 		shade= Resources.Load("Shade") as Texture2D;
-		levelfailedtxture = Resources.Load("HUD/GameOver_Dialog") as Texture2D;
-		TitleTexture = Resources.Load("HUD/LevelComplete_Dialog") as Texture2D;
+		LevelFailedTexture = Resources.Load("HUD/GameOver_Dialog") as Texture2D;
+		LevelCompleteTexture = Resources.Load("HUD/LevelComplete_Dialog") as Texture2D;
 		LevelPausedTexture = Resources.Load("HUD/Pause_Dialog") as Texture2D;
 
 		RestartButtonStyle.normal.background = Resources.Load("HUD/Retry_n") as Texture2D;
@@ -392,7 +392,7 @@ public class gui_script : MonoBehaviour {
 		{
 			
 			GUI.BeginGroup(GroupRect);
-						GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), TitleTexture);
+						GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), LevelCompleteTexture);
 						if (GUI.Button(new Rect(GetWidth(330),GetHeight(250),GetWidth(200),GetHeight(50)),string.Empty,LevelsButtonStyle)) {
 							Application.LoadLevel("manue");
 						}
@@ -418,7 +418,7 @@ public class gui_script : MonoBehaviour {
 		if(dialog == Dialogs.Crashed) {
 			
 			GUI.BeginGroup(GroupRect);
-			GUI.DrawTexture(new Rect (0,0,Screen.width,Screen.height), levelfailedtxture);
+			GUI.DrawTexture(new Rect (0,0,Screen.width,Screen.height), LevelFailedTexture);
 			if(GUI.Button(new Rect(GetWidth(330),GetHeight(175),GetWidth(200),GetHeight(50)),string.Empty,RestartButtonStyle)) {
                 AdsManager.HideBanner();
 	
@@ -438,7 +438,7 @@ public class gui_script : MonoBehaviour {
 		else if(dialog == Dialogs.TimeOver) {
 			
 			GUI.BeginGroup(GroupRect);
-			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),levelfailedtxture);
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),LevelFailedTexture);
 			if(GUI.Button(new Rect(GetWidth(330),GetHeight(175),GetWidth(200),GetHeight(50)),string.Empty,RestartButtonStyle)) {
 				AdsManager.HideBanner();
                 
