@@ -16,7 +16,7 @@ public class TimerFormat {
 	/// </summary>
 	public static int getFontSize(int size)
 	{
-		float w = (size * 100.0f) / 800.0f;
-		return (int)(Screen.width * w / 100.0f);
+		float percent = (size * 100.0f) / 800.0f;
+		return (int)(Screen.width * percent / 100.0f);
 	}
 }

@@ -491,9 +491,9 @@ public class gui_script : MonoBehaviour {
     /// </summary>
     int GetHeight(float value)
     {
-        float h = (value * 100.0f) / 480.0f;
+        float percent = (value * 100.0f) / 480.0f;
 
-        return (int)(Screen.height * h / 100.0f);
+        return (int)(Screen.height * percent / 100.0f);
     }
     /// <summary>
     /// Scales a value from the 800-wide design to the screen, truncating. For example, on a
@@ -501,8 +501,8 @@ public class gui_script : MonoBehaviour {
     /// </summary>
     int GetWidth(float value)
     {
-        float w = (value * 100.0f) / 800.0f;
-        return (int)(Screen.width * w / 100.0f);
+        float percent = (value * 100.0f) / 800.0f;
+        return (int)(Screen.width * percent / 100.0f);
     }
 
     
